@@ -98,9 +98,10 @@ namespace QueryAll
 											byteCount += dataIndex;
 											// A short final chunk is copied into an exact-size
 											// array so that stale bytes from the previous pass are
-											// not shown. Each chunk's hex text is appended with no
-											// separator, so no dash appears at the boundary
-											// between chunks.
+											// not shown. Chunks are joined with a dash, so the
+											// cell reads as BitConverter.ToString of the whole
+											// value.
+											if (BufferCount > 0) { value += "-"; }
 											if (dataIndex < ByteBufferSize) 
 											{
 												byteArray = new byte[dataIndex];

@@ -20,8 +20,8 @@ namespace QueryAll
             try
             {
                 qar = Results.Item(indx);
-                // Save was already toggled in ItemCheck, so this sets the box to the state the
-                // result now holds. An index with no matching result throws and is ignored.
+                // ItemCheck has already set Save from the new state, so this leaves the box as it
+                // is. An index with no matching result throws and is ignored.
                 e.Item.Checked = qar.Save;
             }
             catch { }
@@ -53,14 +53,14 @@ namespace QueryAll
         }
 
         /// <summary>
-        /// Runs before ItemChecked and flips the result's Save flag. ItemChecked then copies that
-        /// flag back onto the checkbox, so the flag and the box stay in step only if this toggle
-        /// runs exactly once per click.
+        /// Runs before ItemChecked and sets the result's Save flag from the box's new state, so
+        /// the flag follows every change, whoever makes it. ItemChecked then copies the same
+        /// value back onto the checkbox, which changes nothing and raises no further event.
         /// </summary>
         private void resultsList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // This event fires before the ItemChecked event above.
-            Results.Item(e.Index).Save = !Results.Item(e.Index).Save;
+            Results.Item(e.Index).Save = (e.NewValue == CheckState.Checked);
         }
 
         private void commandHistoryToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,0 +1,91 @@
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QueryAll.Tests
+{
+    public class OptionsAndObjectsTests
+    {
+        [Fact]
+        public void OptionsDialogEditsTheOptionsAndFontsApplyAtOnce()
+        {
+            MainForm form = UI.Connected();
+            UI.Run(form, "select 1 as a");
+            UI.Dialogs(() => UI.Press(form, "optionsToolStripMenuItem"), f =>
+            {
+                QAOptions options = (QAOptions)UI.Get<PropertyGrid>(f, "optionsPropertyGrid").SelectedObject;
+                options.ResultFont = new Font(FontFamily.GenericMonospace, 13);
+                options.GeneralFont = new Font(FontFamily.GenericSansSerif, 11);
+                options.SaveResultsByDefault = true;
+                UI.Press(f, "closeBtn");
+            });
+            Assert.Equal(13, UI.Get<DataGridView>(form, "resultDataGridView").Font.Size);
+            Assert.Equal(13, UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Controls[0].Font.Size);
+            Assert.Equal(11, UI.Get<RichTextBox>(form, "SQLBox").Font.Size);
+
+            UI.Run(form, "select 2 as a");
+            Assert.True(UI.Get<ListView>(form, "resultsList").Items[0].Checked);
+            UI.Close(form);
+        }
+
+        [Fact]
+        public void ObjectBrowserFollowsTheSessionAndChangesProperties()
+        {
+            MainForm form = UI.Connected();
+            Session session = UI.Get<Session>(form, "MySession");
+            ObjectsForm browser = UI.Get<ObjectsForm>(form, "MyObjectsForm");
+            TreeView tree = browser.GetTreeView();
+            Assert.Equal("Connection", tree.Nodes["ConnectionsNode"].Nodes[0].Text);
+            Assert.Equal(2, tree.Nodes["CommandsNode"].Nodes.Count);
+            ParameterTests.NewParameter(form, "a", DbType.Int32, ParameterDirection.Input);
+            ParameterTests.NewParameter(form, "b", DbType.String, ParameterDirection.Input);
+            UI.Press(form, "beginTransactionBtn");
+            Assert.Single(tree.Nodes["TransactionsNode"].Nodes);
+
+            UI.Get<ListView>(form, "parameterListView").Items[0].Selected = true;
+            UI.Dialogs(() => UI.Press(form, "removeBtn"), UI.Answer(DialogResult.Yes));
+            TreeNode parameter = tree.Nodes["ParametersNode"].Nodes[0];
+            Assert.Single(tree.Nodes["ParametersNode"].Nodes);
+            tree.SelectedNode = parameter;
+            Assert.Contains("b", UI.Texts(browser, "objectListView"));
+
+            tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[0];
+            ListView properties = UI.Get<ListView>(browser, "objectListView");
+            UI.Call(browser, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(Row(properties, "CommandTimeout", "System.Int32"), "33"));
+            Assert.Equal(33, session.Command.CommandTimeout);
+            Assert.Contains("Command.CommandTimeout = 33;", UI.Texts(form, "executionListView"));
+
+            properties.Items[Row(properties, "CommandType", "System.Data.CommandType")].Selected = true;
+            UI.Click(browser, "objectListView_DoubleClick");
+            UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "StoredProcedure";
+            UI.Press(browser, "changePropertyBtn");
+            Assert.Equal(CommandType.StoredProcedure, session.Command.CommandType);
+            Assert.Contains("Command.CommandType = System.Data.CommandType.StoredProcedure;", UI.Texts(form, "executionListView"));
+
+            tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[1];
+            properties.Items[Row(properties, "Transaction", "Npgsql.NpgsqlTransaction")].Selected = true;
+            UI.Click(browser, "objectListView_DoubleClick");
+            UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "CurrentTransaction";
+            UI.Press(browser, "changePropertyBtn");
+            Assert.Equal(session.Command.Transaction, ((IDbCommand)UI.Get<object>(session, "CommandWithParameters")).Transaction);
+
+            UI.Dialogs(() => UI.Press(form, "objectBrowserToolStripMenuItem"), f => UI.Press(f, "okBtn"));
+            Assert.Equal(1, UI.Get<ToolStripComboBox>(form, "commandTypeComboBox").SelectedIndex);
+
+            UI.Dialogs(() => UI.Press(form, "disconnectBtn"), UI.Answer(DialogResult.Yes), UI.Answer(DialogResult.No));
+            Assert.Empty(tree.Nodes["ConnectionsNode"].Nodes);
+            Assert.Empty(tree.Nodes["CommandsNode"].Nodes);
+            Assert.Empty(tree.Nodes["TransactionsNode"].Nodes);
+            form.Dispose();
+        }
+
+        static int Row(ListView properties, string name, string type)
+        {
+            foreach (ListViewItem item in properties.Items)
+                if (item.SubItems[1].Text == name && item.SubItems[2].Text == type)
+                    return item.Index;
+            return -1;
+        }
+    }
+}
