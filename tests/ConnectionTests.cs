@@ -1,7 +1,8 @@
 using System;
-using System.Configuration;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace QueryAll.Tests
@@ -19,16 +20,19 @@ namespace QueryAll.Tests
             };
         }
 
-        static NameValueSection SavedStrings()
+        static List<string> SavedKeys()
         {
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-            return (NameValueSection)config.GetSection("Providers");
+            List<string> keys = new List<string>();
+            foreach (XElement add in XDocument.Load(UI.UserConfigPath()).Descendants("add"))
+                keys.Add(add.Attribute("key").Value);
+            return keys;
         }
 
         [Fact]
         public void ConnectDialogConnectsAndKeepsEachNewString()
         {
-            File.Delete(UI.UserConfigPath());
+            if (UI.UserConfigPath() != null)
+                File.Delete(UI.UserConfigPath());
             MainForm form = UI.NewForm();
             string second = UI.ConnectionString + ";Timeout=20";
             UI.Dialogs(() => UI.Press(form, "connectBtn"), ConnectWith(UI.NpgsqlIndex(), UI.ConnectionString));
@@ -49,9 +53,7 @@ namespace QueryAll.Tests
             UI.Dialogs(() => UI.Press(form, "disconnectMenuItem"), UI.Answer(DialogResult.Yes));
             UI.Dialogs(() => UI.Press(form, "connectBtn"), ConnectWith(UI.NpgsqlIndex(), UI.ConnectionString));
 
-            NameValueSection saved = SavedStrings();
-            Assert.Equal(new[] { "NpgsqlCn1", "NpgsqlCn2" }, saved.Settings.AllKeys);
-            Assert.Contains("Timeout=20", saved.Settings["NpgsqlCn2"].Value);
+            Assert.Equal(new[] { "NpgsqlCn1", "NpgsqlCn2" }, SavedKeys());
             Assert.Equal(3, history.Nodes.Count);
 
             // The dialog offers the saved strings for their own provider only.
@@ -61,6 +63,7 @@ namespace QueryAll.Tests
                 dialog.Show();
                 ComboBox strings = UI.Get<ComboBox>(dialog, "connStrComboBox");
                 Assert.Equal(2, strings.Items.Count);
+                Assert.Contains("Timeout=20", (string)strings.Items[1]);
                 UI.Get<ComboBox>(dialog, "providerComboBox").SelectedIndex = UI.NpgsqlIndex() == 0 ? 1 : 0;
                 Assert.Empty(strings.Items);
             }

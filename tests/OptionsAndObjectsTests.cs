@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -45,32 +47,46 @@ namespace QueryAll.Tests
 
             UI.Get<ListView>(form, "parameterListView").Items[0].Selected = true;
             UI.Dialogs(() => UI.Press(form, "removeBtn"), UI.Answer(DialogResult.Yes));
-            TreeNode parameter = tree.Nodes["ParametersNode"].Nodes[0];
             Assert.Single(tree.Nodes["ParametersNode"].Nodes);
-            tree.SelectedNode = parameter;
-            Assert.Contains("b", UI.Texts(browser, "objectListView"));
+            List<string> parameterProperties = null;
+            Exception failure = null;
+            // The browser is modal: the user's steps run while it waits.
+            UI.Dialogs(() => UI.Press(form, "objectBrowserToolStripMenuItem"), f =>
+            {
+                try
+                {
+                    tree.SelectedNode = tree.Nodes["ParametersNode"].Nodes[0];
+                    parameterProperties = UI.Texts(browser, "objectListView");
 
-            tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[0];
-            ListView properties = UI.Get<ListView>(browser, "objectListView");
-            UI.Call(browser, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(Row(properties, "CommandTimeout", "System.Int32"), "33"));
+                    tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[0];
+                    ListView properties = UI.Get<ListView>(browser, "objectListView");
+                    UI.Call(browser, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(Row(properties, "CommandTimeout", "System.Int32"), "33"));
+
+                    properties.Items[Row(properties, "CommandType", "System.Data.CommandType")].Selected = true;
+                    UI.Click(browser, "objectListView_DoubleClick");
+                    UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "StoredProcedure";
+                    UI.Press(browser, "changePropertyBtn");
+
+                    tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[1];
+                    properties.Items[Row(properties, "Transaction", "Npgsql.NpgsqlTransaction")].Selected = true;
+                    UI.Click(browser, "objectListView_DoubleClick");
+                    UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "CurrentTransaction";
+                    UI.Press(browser, "changePropertyBtn");
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                UI.Press(f, "okBtn");
+            });
+            Assert.Null(failure);
+            Assert.Contains("b", parameterProperties);
             Assert.Equal(33, session.Command.CommandTimeout);
             Assert.Contains("Command.CommandTimeout = 33;", UI.Texts(form, "executionListView"));
-
-            properties.Items[Row(properties, "CommandType", "System.Data.CommandType")].Selected = true;
-            UI.Click(browser, "objectListView_DoubleClick");
-            UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "StoredProcedure";
-            UI.Press(browser, "changePropertyBtn");
             Assert.Equal(CommandType.StoredProcedure, session.Command.CommandType);
             Assert.Contains("Command.CommandType = System.Data.CommandType.StoredProcedure;", UI.Texts(form, "executionListView"));
-
-            tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[1];
-            properties.Items[Row(properties, "Transaction", "Npgsql.NpgsqlTransaction")].Selected = true;
-            UI.Click(browser, "objectListView_DoubleClick");
-            UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "CurrentTransaction";
-            UI.Press(browser, "changePropertyBtn");
             Assert.Equal(session.Command.Transaction, ((IDbCommand)UI.Get<object>(session, "CommandWithParameters")).Transaction);
-
-            UI.Dialogs(() => UI.Press(form, "objectBrowserToolStripMenuItem"), f => UI.Press(f, "okBtn"));
+            // Closing the browser brings the command type box in line with the command.
             Assert.Equal(1, UI.Get<ToolStripComboBox>(form, "commandTypeComboBox").SelectedIndex);
 
             UI.Dialogs(() => UI.Press(form, "disconnectBtn"), UI.Answer(DialogResult.Yes), UI.Answer(DialogResult.No));

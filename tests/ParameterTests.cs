@@ -19,6 +19,7 @@ namespace QueryAll.Tests
 
         static ListView Values(MainForm form)
         {
+            UI.Get<TabControl>(form, "mainTabControl").SelectedIndex = 0;
             UI.Click(form, "tabPage1_Enter");
             return UI.Get<ListView>(form, "valueListView");
         }

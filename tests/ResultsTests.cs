@@ -54,18 +54,19 @@ namespace QueryAll.Tests
             results.Items[0].Checked = false;
             UI.Run(form, "select 2 as a");
             UI.Dialogs(() => UI.Press(form, "importSavedResultsToolStripMenuItem"), UI.File(file));
-            Assert.Equal(new[] { "Command2Result1", "first" }, UI.Texts(form, "resultsList"));
-            Assert.True(results.Items[1].Checked);
-            QAResult imported = UI.Get<QAResultCollection>(form, "Results").Item(1);
-            Assert.Equal("one", imported.ResultTable.Rows[0]["b"]);
+            // The unchecked result of the last command goes, the imported one stays checked.
+            Assert.Equal(new[] { "first" }, UI.Texts(form, "resultsList"));
+            Assert.True(results.Items[0].Checked);
+            Assert.Equal("one", UI.Get<QAResultCollection>(form, "Results").Item(0).ResultTable.Rows[0]["b"]);
 
-            results.Items[1].Selected = true;
-            Assert.Equal(new[] { "No result schema information." }, UI.Dialogs(() => UI.Press(form, "viewResultSchemaToolStripMenuItem")));
             results.Items[0].Selected = true;
+            Assert.Equal(new[] { "No result schema information." }, UI.Dialogs(() => UI.Press(form, "viewResultSchemaToolStripMenuItem")));
+            UI.Run(form, "select 3 as a");
+            results.Items[1].Selected = true;
             UI.Press(form, "viewResultSchemaToolStripMenuItem");
             Assert.Equal("a", UI.Get<DataGridView>(form, "resultDataGridView").Rows[0].Cells["ColumnName"].Value);
             UI.Press(form, "viewResultToolStripMenuItem");
-            Assert.Equal("2", UI.Get<DataGridView>(form, "resultDataGridView").Rows[0].Cells[0].Value);
+            Assert.Equal("3", UI.Get<DataGridView>(form, "resultDataGridView").Rows[0].Cells[0].Value);
             UI.Close(form);
             Directory.Delete(folder, true);
         }

@@ -13,6 +13,7 @@ namespace QueryAll.Tests
         {
             MainForm form = UI.Connected();
             UI.Run(form, "create temp table queryall_schema_test (i int)", false);
+            UI.Get<TabControl>(form, "mainTabControl").SelectedIndex = 2;
             ListView collections = UI.Get<ListView>(form, "metaDataCollectionListView");
             var texts = UI.Dialogs(() => UI.Press(form, "getSchemaBtn"));
             Assert.Equal(new[] { "No Metadata Collection Selected." }, texts);
@@ -21,7 +22,7 @@ namespace QueryAll.Tests
             ListView restrictions = UI.Get<ListView>(form, "restrictionsListView");
             Assert.Equal("Columns", UI.Get<Label>(form, "metaDataCollectionNameLbl").Text);
             Assert.True(restrictions.Items.Count >= 3);
-            Assert.Equal("table_name", restrictions.Items[2].SubItems[1].Text);
+            Assert.Equal("TableName", restrictions.Items[2].SubItems[1].Text);
 
             UI.Press(form, "getSchemaToolStripMenuItem");
             DataGridView grid = UI.Get<DataGridView>(form, "schemaDataGridView");

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -84,6 +83,11 @@ namespace QueryAll.Tests
         public static MainForm NewForm()
         {
             MainForm form = new MainForm();
+            Timer answering = new Timer();
+            answering.Interval = 50;
+            answering.Tick += Answer;
+            answering.Start();
+            form.Disposed += delegate { answering.Dispose(); };
             form.Show();
             Application.DoEvents();
             return form;
@@ -115,9 +119,17 @@ namespace QueryAll.Tests
             return Dialogs(() => Call(form, reader ? "execReader" : "execNonQuery"));
         }
 
+        /// <summary>
+        /// The program's per-user config file, where connect() keeps the strings that opened;
+        /// tests/run points XDG_DATA_HOME at a new folder, so it starts empty.
+        /// </summary>
         public static string UserConfigPath()
         {
-            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string folder in Directory.GetDirectories(data, "QueryAll_*"))
+                foreach (string file in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories))
+                    return file;
+            return null;
         }
 
         public static Action<Form> Answer(DialogResult result)
@@ -136,41 +148,42 @@ namespace QueryAll.Tests
             };
         }
 
+        static Queue<Action<Form>> Answers = new Queue<Action<Form>>();
+        static List<string> Shown = new List<string>();
+        static HashSet<Form> Seen = new HashSet<Form>();
+
         /// <summary>
         /// Runs action; each modal window it opens gets the next answer (OK once they run out).
         /// Returns the texts of the message boxes among them.
         /// </summary>
         public static List<string> Dialogs(Action action, params Action<Form>[] answers)
         {
-            List<string> texts = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
-            int next = 0;
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form f in ToArray())
-                {
-                    if (!f.Modal || !f.Visible || seen.Contains(f))
-                        continue;
-                    seen.Add(f);
-                    FieldInfo text = f.GetType().GetField("msgbox_text", All);
-                    if (text != null)
-                        texts.Add((string)text.GetValue(f));
-                    (next < answers.Length ? answers[next++] : Answer(DialogResult.OK))(f);
-                }
-            };
-            timer.Start();
+            Answers = new Queue<Action<Form>>(answers);
+            Shown = new List<string>();
             try
             {
                 action();
             }
             finally
             {
-                timer.Stop();
-                timer.Dispose();
+                Answers.Clear();
             }
-            return texts;
+            return Shown;
+        }
+
+        /// <summary>Answers the modal windows of the form's thread while they wait.</summary>
+        static void Answer(object sender, EventArgs e)
+        {
+            foreach (Form f in ToArray())
+            {
+                if (!f.Modal || !f.Visible || Seen.Contains(f))
+                    continue;
+                Seen.Add(f);
+                FieldInfo text = f.GetType().GetField("msgbox_text", All);
+                if (text != null)
+                    Shown.Add((string)text.GetValue(f));
+                (Answers.Count > 0 ? Answers.Dequeue() : Answer(DialogResult.OK))(f);
+            }
         }
 
         static Form[] ToArray()
