@@ -56,7 +56,7 @@ namespace QueryAll.Tests
 
             UI.Press(form, "newParMenuItem");
             Assert.False(UI.Get<ToolStripButton>(form, "newParBtn").Enabled);
-            UI.Click(form, "cancelParBtn_Click");
+            UI.Press(form, "toolStripMenuItem1");
             Assert.True(UI.Get<ToolStripButton>(form, "newParBtn").Enabled);
             Assert.False(UI.Get<TextBox>(form, "nameTextBox").Enabled);
             Assert.Single(parameters.Items);
