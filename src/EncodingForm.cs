@@ -34,11 +34,6 @@ namespace QueryAll
 
         private void okBtn_Click(object sender, EventArgs e)
         {
-            if (encodingListBox.SelectedIndex < 0)
-            {
-                MessageBox.Show("No encoding selected.");
-                return;
-            }
             CodePage = Encodings[encodingListBox.SelectedIndex].CodePage;
             DialogResult = DialogResult.OK;
         }

@@ -61,11 +61,6 @@ namespace QueryAll
 
         private void okBtn_Click(object sender, EventArgs e)
         {
-            if (providerComboBox.SelectedIndex < 0)
-            {
-                MessageBox.Show("No provider selected.");
-                return;
-            }
             connStr = connStrComboBox.Text;
             dbProviderIndex = providerComboBox.SelectedIndex;
             dbInvariantName = Providers.Rows[dbProviderIndex][2].ToString();
