@@ -21,7 +21,7 @@ namespace QueryAll.Tests
             QAOptions options = UI.Get<QAOptions>(form, "Options");
             options.MaxRows = 2;
             options.NullString = "<nil>";
-            UI.Get<RichTextBox>(form, "SQLBox").Text = "select g, null::text as n from generate_series(1,5) g; select 'x' as y";
+            UI.Get<RichTextBox>(form, "SQLBox").Text = "select g, null::text as n from generate_series(1,5) g; select 'x  ' as y";
             UI.Press(form, "executeReaderMenuItem");
 
             Assert.Equal(new[] { "Command1Result1", "Command1Result2" }, UI.Texts(form, "resultsList"));

@@ -81,8 +81,12 @@ namespace QueryAll.Tests
             UI.Press(form, "copyValueToolStripMenuItem");
             Assert.Equal("42", Clipboard.GetText());
 
+            NewParameter(form, "unused", DbType.Int32, ParameterDirection.Input);
+            values = Values(form);
             UI.Press(form, "checkAllValuesToolStripMenuItem");
+            values.Items[2].Checked = false;
             UI.Run(form, "select @p + 1 as q");
+            Assert.Equal(2, UI.Get<Session>(form, "MySession").Command.Parameters.Count);
             Assert.Equal("43", UI.Get<DataGridView>(form, "resultDataGridView").Rows[0].Cells[0].Value);
             Assert.Equal("43", Values(form).Items[1].SubItems[1].Text);
 
