@@ -266,6 +266,7 @@ namespace QueryAll
 					System.Windows.Forms.DataGridView rdgv = new System.Windows.Forms.DataGridView();
 					rdgv.Dock = System.Windows.Forms.DockStyle.Fill;
 					rdgv.Font = Options.ResultFont;
+					rdgv.DefaultCellStyle.Font = Options.ResultFont;
 					rdgv.ContextMenuStrip = this.resultContextMenuStrip;
 					rdgv.Tag = "R";
 					LoadDataGridView(rdgv, qr.ResultTable);
@@ -1181,9 +1182,11 @@ namespace QueryAll
 		{
 			try
 			{
-				MySession.SetCommandTimeout(Convert.ToInt32(commandTOBox.Text));
 				// The button stays enabled if parsing or setting the timeout fails.
-				changeCommandTO.Enabled = false;
+				if (MySession.SetCommandTimeout(Convert.ToInt32(commandTOBox.Text)))
+				{
+					changeCommandTO.Enabled = false;
+				}
 			}
 			catch (Exception ex)
 			{

@@ -400,7 +400,11 @@ namespace QueryAll
         private void resultsList_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
             // Name, TableName and the result's tab title are kept equal. TableName is what import
-            // later uses as the name.
+            // later uses as the name. A cancelled or unchanged edit has no label and changes nothing.
+            if (e.Label == null)
+            {
+                return;
+            }
             Results.Item(e.Item).Name = e.Label;
             Results.Item(e.Item).ResultTable.TableName = e.Label;
             mainTabControl.TabPages[e.Item + MainTabCount].Text = e.Label;
@@ -410,6 +414,8 @@ namespace QueryAll
         private void resultsContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             editNameToolStripMenuItem.Enabled = (resultsList.SelectedIndices.Count > 0);
+            viewResultToolStripMenuItem.Enabled = editNameToolStripMenuItem.Enabled;
+            viewResultSchemaToolStripMenuItem.Enabled = editNameToolStripMenuItem.Enabled;
             saveResultContextMenuItem.Text = "&Save Result to File";
             // With no selected item, SelectedItems[0] throws and the menu item is disabled with
             // the generic text set above.
@@ -896,12 +902,15 @@ namespace QueryAll
         private void UpdateResultFonts()
         {
             resultDataGridView.Font = Options.ResultFont;
+            resultDataGridView.DefaultCellStyle.Font = Options.ResultFont;
             schemaDataGridView.Font = Options.ResultFont;
+            schemaDataGridView.DefaultCellStyle.Font = Options.ResultFont;
             int cnt = MainTabCount;
             // Each result tab is expected to hold its grid as its first control.
             while (cnt < mainTabControl.TabPages.Count)
             {
                 ((DataGridView)(mainTabControl.TabPages[cnt].Controls[0])).Font = Options.ResultFont;
+                ((DataGridView)(mainTabControl.TabPages[cnt].Controls[0])).DefaultCellStyle.Font = Options.ResultFont;
                 ++cnt;
             }
         }

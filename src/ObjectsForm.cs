@@ -238,6 +238,12 @@ namespace QueryAll
         {
             try
             {
+                // A cancelled edit (Escape, or one BeforeLabelEdit refused) has no label.
+                if (e.Label == null)
+                {
+                    e.CancelEdit = true;
+                    return;
+                }
                 QAObject o = Objects.Item(CurrentObjectIndex);
                 System.Reflection.PropertyInfo p = ((System.Reflection.PropertyInfo)(objectListView.Items[e.Item].Tag));
                 Object v = e.Label;

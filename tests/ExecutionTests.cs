@@ -128,6 +128,11 @@ namespace QueryAll.Tests
             UI.Get<ToolStripTextBox>(form, "commandTOBox").Text = "soon";
             Assert.Contains("format", UI.Dialogs(() => UI.Press(form, "changeCommandTO"))[0]);
             Assert.True(UI.Get<ToolStripButton>(form, "changeCommandTO").Enabled);
+            // The provider refuses a negative timeout: Set stays enabled.
+            UI.Get<ToolStripTextBox>(form, "commandTOBox").Text = "-5";
+            UI.Press(form, "changeCommandTO");
+            Assert.Equal(17, session.Command.CommandTimeout);
+            Assert.True(UI.Get<ToolStripButton>(form, "changeCommandTO").Enabled);
 
             UI.Press(form, "storedProcedureToolStripMenuItem");
             Assert.Equal(CommandType.StoredProcedure, session.Command.CommandType);

@@ -22,12 +22,13 @@ namespace QueryAll.Tests
                 options.SaveResultsByDefault = true;
                 UI.Press(f, "closeBtn");
             });
-            Assert.Equal(13, UI.Get<DataGridView>(form, "resultDataGridView").Font.Size);
-            Assert.Equal(13, UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Controls[0].Font.Size);
+            Assert.Equal(13, UI.Get<DataGridView>(form, "resultDataGridView").DefaultCellStyle.Font.Size);
+            Assert.Equal(13, ((DataGridView)UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Controls[0]).DefaultCellStyle.Font.Size);
             Assert.Equal(11, UI.Get<RichTextBox>(form, "SQLBox").Font.Size);
 
             UI.Run(form, "select 2 as a");
             Assert.True(UI.Get<ListView>(form, "resultsList").Items[0].Checked);
+            Assert.Equal(13, ((DataGridView)UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Controls[0]).DefaultCellStyle.Font.Size);
             UI.Close(form);
         }
 
@@ -51,7 +52,7 @@ namespace QueryAll.Tests
             List<string> parameterProperties = null;
             Exception failure = null;
             // The browser is modal: the user's steps run while it waits.
-            UI.Dialogs(() => UI.Press(form, "objectBrowserToolStripMenuItem"), f =>
+            List<string> shown = UI.Dialogs(() => UI.Press(form, "objectBrowserToolStripMenuItem"), f =>
             {
                 try
                 {
@@ -61,6 +62,8 @@ namespace QueryAll.Tests
                     tree.SelectedNode = tree.Nodes["CommandsNode"].Nodes[0];
                     ListView properties = UI.Get<ListView>(browser, "objectListView");
                     UI.Call(browser, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(Row(properties, "CommandTimeout", "System.Int32"), "33"));
+                    // A cancelled edit comes with no label and changes nothing.
+                    UI.Call(browser, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(Row(properties, "CommandText", "System.String"), null));
 
                     properties.Items[Row(properties, "CommandType", "System.Data.CommandType")].Selected = true;
                     UI.Click(browser, "objectListView_DoubleClick");
@@ -80,6 +83,7 @@ namespace QueryAll.Tests
                 UI.Press(f, "okBtn");
             });
             Assert.Null(failure);
+            Assert.Empty(shown);
             Assert.Contains("b", parameterProperties);
             Assert.Equal(33, session.Command.CommandTimeout);
             Assert.Contains("Command.CommandTimeout = 33;", UI.Texts(form, "executionListView"));

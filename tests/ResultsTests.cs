@@ -41,6 +41,7 @@ namespace QueryAll.Tests
             UI.Run(form, "select 1 as a, 'one' as b");
             ListView results = UI.Get<ListView>(form, "resultsList");
             UI.Call(form, "resultsList_AfterLabelEdit", results, new LabelEditEventArgs(0, "first"));
+            UI.Call(form, "resultsList_AfterLabelEdit", results, new LabelEditEventArgs(0));
             Assert.Equal("first", UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Text);
 
             string file = Path.Combine(folder, "one.xml");
@@ -67,6 +68,10 @@ namespace QueryAll.Tests
             Assert.Equal("a", UI.Get<DataGridView>(form, "resultDataGridView").Rows[0].Cells["ColumnName"].Value);
             UI.Press(form, "viewResultToolStripMenuItem");
             Assert.Equal("3", UI.Get<DataGridView>(form, "resultDataGridView").Rows[0].Cells[0].Value);
+            // With nothing selected there is nothing to view.
+            results.SelectedItems.Clear();
+            UI.Call(form, "resultsContextMenuStrip_Opening", results, new System.ComponentModel.CancelEventArgs());
+            Assert.False(UI.Get<ToolStripMenuItem>(form, "viewResultToolStripMenuItem").Enabled);
             UI.Close(form);
             Directory.Delete(folder, true);
         }
