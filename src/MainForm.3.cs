@@ -903,14 +903,19 @@ namespace QueryAll
         {
             resultDataGridView.Font = Options.ResultFont;
             resultDataGridView.DefaultCellStyle.Font = Options.ResultFont;
+            LoadDataGridView(resultDataGridView, (DataTable)resultDataGridView.DataSource);
             schemaDataGridView.Font = Options.ResultFont;
             schemaDataGridView.DefaultCellStyle.Font = Options.ResultFont;
+            LoadDataGridView(schemaDataGridView, (DataTable)schemaDataGridView.DataSource);
             int cnt = MainTabCount;
             // Each result tab is expected to hold its grid as its first control.
             while (cnt < mainTabControl.TabPages.Count)
             {
                 ((DataGridView)(mainTabControl.TabPages[cnt].Controls[0])).Font = Options.ResultFont;
-                ((DataGridView)(mainTabControl.TabPages[cnt].Controls[0])).DefaultCellStyle.Font = Options.ResultFont;
+                DataGridView grid = (DataGridView)(mainTabControl.TabPages[cnt].Controls[0]);
+                grid.DefaultCellStyle.Font = Options.ResultFont;
+                // Each grid is reloaded so that its rows and columns fit the new font.
+                LoadDataGridView(grid, (DataTable)grid.DataSource);
                 ++cnt;
             }
         }

@@ -256,6 +256,19 @@ namespace QueryAll
             }
         }
 
+        private void objectListView_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            // Under Mono a second click on the selected row starts an edit, and when
+            // BeforeLabelEdit cancels it there the ListView fails inside the click. So only rows
+            // that BeforeLabelEdit lets through start an edit on a click.
+            if (objectListView.SelectedIndices.Count == 1)
+            {
+                LabelEditEventArgs args = new LabelEditEventArgs(objectListView.SelectedIndices[0]);
+                objectListView_BeforeLabelEdit(objectListView, args);
+                objectListView.LabelEdit = !args.CancelEdit;
+            }
+        }
+
         private void objectListView_DoubleClick(object sender, System.EventArgs e)
         {
             startMemberEdit();
@@ -619,6 +632,7 @@ namespace QueryAll
             this.objectListView.BeforeLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.objectListView_BeforeLabelEdit);
             this.objectListView.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.objectListView_AfterLabelEdit);
             this.objectListView.DoubleClick += new System.EventHandler(this.objectListView_DoubleClick);
+            this.objectListView.SelectedIndexChanged += new System.EventHandler(this.objectListView_SelectedIndexChanged);
             // 
             // cancelChangePropertyBtn
             // 

@@ -23,7 +23,10 @@ namespace QueryAll.Tests
                 UI.Press(f, "closeBtn");
             });
             Assert.Equal(13, UI.Get<DataGridView>(form, "resultDataGridView").DefaultCellStyle.Font.Size);
-            Assert.Equal(13, ((DataGridView)UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Controls[0]).DefaultCellStyle.Font.Size);
+            DataGridView open = (DataGridView)UI.Get<TabControl>(form, "mainTabControl").TabPages[3].Controls[0];
+            Assert.Equal(13, open.DefaultCellStyle.Font.Size);
+            // Under Mono a cell shows nothing unless its row is tall enough for the font.
+            Assert.Equal(open.DefaultCellStyle.Font.Height + 9, open.Rows[0].Height);
             Assert.Equal(11, UI.Get<RichTextBox>(form, "SQLBox").Font.Size);
 
             UI.Run(form, "select 2 as a");
@@ -66,6 +69,7 @@ namespace QueryAll.Tests
                     UI.Call(browser, "objectListView_AfterLabelEdit", properties, new LabelEditEventArgs(Row(properties, "CommandText", "System.String"), null));
 
                     properties.Items[Row(properties, "CommandType", "System.Data.CommandType")].Selected = true;
+                    Assert.False(properties.LabelEdit);
                     UI.Click(browser, "objectListView_DoubleClick");
                     UI.Get<ComboBox>(browser, "propertyValueComboBox").SelectedItem = "StoredProcedure";
                     UI.Press(browser, "changePropertyBtn");
