@@ -1201,9 +1201,9 @@ namespace QueryAll
 		{
 			// Columns are cleared and the DataSource is reset to null before rebinding, so columns
 			// from the previous table are not kept.
+			dataGridView.Columns.Clear();
 			// Rows are made tall enough for the cell font: under Mono a cell shows no text that
 			// doesn't fit its row.
-			dataGridView.Columns.Clear();
 			dataGridView.RowTemplate.Height = dataGridView.DefaultCellStyle.Font.Height + 9;
 			dataGridView.DataSource = null;
 			dataGridView.DataSource = t;
