@@ -364,7 +364,7 @@ namespace QueryAll
 					{
 						li.Text = ra[j].ToString();
 					}
-					else if (ra[j] == null)
+					else if (ra[j] == null || ra[j] == DBNull.Value)
 					{
 						li.SubItems.Add(Options.NullString);
 					}
@@ -428,6 +428,13 @@ namespace QueryAll
 					}
 				}
 				
+				// A commit or rollback that failed leaves the transaction marked open; the
+				// session ends here all the same, and its transaction with it.
+				InTransaction = false;
+				commitBtn.Enabled = false;
+				commitMenuItem.Enabled = false;
+				rollBackBtn.Enabled = false;
+				rollbackMenuItem.Enabled = false;
 				
 				disconnectBtn.Enabled = false;
 				disconnectMenuItem.Enabled = false;

@@ -455,6 +455,10 @@ namespace QueryAll
 			catch(Exception e)
 			{
 				MessageBox.Show(e.Message + "\n\n" + e.StackTrace); 
+				// A session that opened before the failure is closed, and the caller is told.
+				if(MySession != null && MySession.connected)
+					MySession.Close();
+				return false;
 			}
 			finally
 			{

@@ -112,7 +112,7 @@ namespace QueryAll
                 // e.g. cmd1.CommandTimeout = 30;
                 if (v is string)
                 {
-                    M.AddExecutionLine(q.Name + "." + p.Name + " = \"" + propertyValue.ToString() + "\";", true);
+                    M.AddExecutionLine(q.Name + "." + p.Name + " = \"" + propertyValue.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\";", true);
                 }
                 else
                 {
@@ -348,7 +348,7 @@ namespace QueryAll
             {
                 // Only an exact runtime type match is offered; subclasses of the property type are
                 // not.
-                if (q.Obj.GetType() == CurrentProperty.PropertyType)
+                if (q.Obj != null && q.Obj.GetType() == CurrentProperty.PropertyType)
                 {                    
                     // i counts only matching objects while objectIndex counts all of them. If
                     // objects 0 and 2 match, combo items 0 and 1 map to 0 and 2.

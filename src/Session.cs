@@ -276,9 +276,7 @@ namespace QueryAll
         public void ChangeParameterValue(object value, int index)
         {
             this.CommandWithParameters.Parameters[index].Value = value;
-            // A null value throws NullReferenceException here, after the value has already been
-            // assigned.
-            M.AddExecutionLine("CommandWithParameters.Parameters[" + index.ToString() + "].Value = " +  value.ToString() +";", false);
+            M.AddExecutionLine("CommandWithParameters.Parameters[" + index.ToString() + "].Value = " +  (value == null ? "null" : value.ToString()) +";", false);
         }
 
         public DataTable GetParameterTable()

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -78,6 +80,15 @@ namespace QueryAll.Tests
             Assert.Equal("Connection Failed", texts[texts.Count - 1]);
             Assert.Equal("Status: Not Connected", UI.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
             Assert.True(UI.Get<ToolStripButton>(form, "connectBtn").Enabled);
+
+            // A provider registered here whose assembly isn't installed fails before a session opens.
+            DataTable providers = DbProviderFactories.GetFactoryClasses();
+            int missing = -1;
+            for (int i = 0; i < providers.Rows.Count && missing < 0; i++)
+                try { DbProviderFactories.GetFactory(providers.Rows[i]); } catch (Exception) { missing = i; }
+            texts = UI.Dialogs(() => UI.Press(form, "connectBtn"), ConnectWith(missing, ""));
+            Assert.Equal("Connection Failed", texts[texts.Count - 1]);
+            Assert.Equal("Status: Not Connected", UI.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
 
             UI.Dialogs(() => UI.Press(form, "connectBtn"), UI.Answer(DialogResult.Cancel));
             Assert.Equal("", UI.Get<string>(form, "ConnectionString"));
