@@ -282,8 +282,8 @@ namespace QueryAll
 
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OptionsForm mf = new OptionsForm(Options); 
-            mf.ShowDialog();
+            OptionsForm optionsForm = new OptionsForm(Options); 
+            optionsForm.ShowDialog();
             // Fonts are applied after the dialog closes, to every open form, so new options take
             // effect everywhere at once.
             foreach (Form frm in Application.OpenForms)
@@ -473,14 +473,14 @@ namespace QueryAll
             if (r == DialogResult.OK)
             {
                 QAResult qar;
-                string finame;
+                string fileName;
                 foreach (int i in resultsList.CheckedIndices)
                 {
                     qar = Results.Item(i);
                     // Files are named after the result, so two checked results with the same name
                     // write the same file; the later one overwrites the earlier.
-                    finame = Options.WorkingDirectory + "\\" + qar.Name + ".xml";
-                    qar.ResultTable.WriteXml(finame, XmlWriteMode.WriteSchema);
+                    fileName = Options.WorkingDirectory + "\\" + qar.Name + ".xml";
+                    qar.ResultTable.WriteXml(fileName, XmlWriteMode.WriteSchema);
                 }
             }
         }

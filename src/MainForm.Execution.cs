@@ -23,7 +23,7 @@ namespace QueryAll
 		/// </summary>
 		private DataTable DataTableFromReader(DbDataReader reader, string tableName)
 		{
-			DataTable dataTable;
+			DataTable schemaTable;
 
 			// Create a new table with specified name
 			DataTable newTable = new DataTable(tableName);
@@ -31,10 +31,10 @@ namespace QueryAll
 			try
 			{
 				// Get the schema table 
-				dataTable = reader.GetSchemaTable();
+				schemaTable = reader.GetSchemaTable();
 
 				// Add columns into new table from schema 
-				foreach (DataRow dataRow in dataTable.Rows)
+				foreach (DataRow dataRow in schemaTable.Rows)
 				{
 					newTable.Columns.Add(RemoveRightPadding(dataRow.ItemArray[0].ToString()));
 				}
@@ -54,7 +54,7 @@ namespace QueryAll
 					{
 						// The schema table has one row per result column in ordinal order, so the
 						// field index also selects that column's schema row.
-						Type t = ((Type)(dataTable.Rows[colCount]["DataType"]));
+						Type t = ((Type)(schemaTable.Rows[colCount]["DataType"]));
 						if (reader.IsDBNull(colCount)) 
 						{
 							value = Options.NullString;

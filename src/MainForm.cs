@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Text; 
 using System.IO; 
 using System.Drawing;
-using TeraData = Teradata;
 using Teradata.Client.Provider;
 using System.Configuration;
 

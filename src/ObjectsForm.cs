@@ -184,13 +184,13 @@ namespace QueryAll
             }
 
             // A null object gets the column headers but no rows.
-            Object LookMaNoHands = o.Obj;
+            Object obj = o.Obj;
 
-            if (LookMaNoHands != null)
+            if (obj != null)
             {
                 // iterate over all properties
 
-                foreach (System.Reflection.PropertyInfo pi in LookMaNoHands.GetType().GetProperties())
+                foreach (System.Reflection.PropertyInfo pi in obj.GetType().GetProperties())
                 {
                     Object v;
 
@@ -198,7 +198,7 @@ namespace QueryAll
                     {
                         // A getter that throws is shown as an empty value rather than stopping the
                         // listing.
-                        v = pi.GetValue(LookMaNoHands, null);
+                        v = pi.GetValue(obj, null);
                     }
                     catch(Exception)
                     {
