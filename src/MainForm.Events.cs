@@ -554,7 +554,7 @@ namespace QueryAll
             {
                 // DBNull takes no typed value, so the box is filled and locked. The early return
                 // leaves browseBtn as it was.
-                if ((TypeCodes[valueTypeComboBox.SelectedIndex]).ToString() == TypeCode.DBNull.ToString())
+                if (TypeCodes[valueTypeComboBox.SelectedIndex] == TypeCode.DBNull)
                 {
                     valueTextBox.Text = "DBNull";
                     valueTextBox.Enabled = false;
@@ -911,8 +911,8 @@ namespace QueryAll
             // Each result tab is expected to hold its grid as its first control.
             while (cnt < mainTabControl.TabPages.Count)
             {
-                ((DataGridView)(mainTabControl.TabPages[cnt].Controls[0])).Font = Options.ResultFont;
                 DataGridView grid = (DataGridView)(mainTabControl.TabPages[cnt].Controls[0]);
+                grid.Font = Options.ResultFont;
                 grid.DefaultCellStyle.Font = Options.ResultFont;
                 // Each grid is reloaded so that its rows and columns fit the new font.
                 LoadDataGridView(grid, (DataTable)grid.DataSource);

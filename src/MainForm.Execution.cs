@@ -41,15 +41,11 @@ namespace QueryAll
 
 				// Read data into new table from reader
 				string value;
-				object[] tableValues ;
 				// Read() is called before the row limit is checked, so when MaxRows is reached one
 				// extra row is consumed from the reader and then dropped.
 				for (int RowCount = 0; reader.Read() && RowCount < Options.MaxRows; RowCount++)
 				{
 					DataRow row = newTable.NewRow();
-					// This array is allocated on every row but never filled; the cells are set
-					// directly on the DataRow below.
-					tableValues = new object[newTable.Columns.Count];
 					for (int colCount = 0; colCount < reader.FieldCount; colCount++)
 					{
 						// The schema table has one row per result column in ordinal order, so the
@@ -161,16 +157,13 @@ namespace QueryAll
 									value = (reader.GetDouble(colCount)).ToString();
 									break;
 								case "System.Int16":
-									short shortValue = reader.GetInt16(colCount);
-									value = shortValue.ToString();
+									value = reader.GetInt16(colCount).ToString();
 									break;
 								case "System.Int32":
-									int intValue = reader.GetInt32(colCount);
-									value = intValue.ToString();
+									value = reader.GetInt32(colCount).ToString();
 									break;
 								case "System.Int64":
-									long longValue = (reader.GetInt64(colCount));
-									value = longValue.ToString();
+									value = reader.GetInt64(colCount).ToString();
 									break;
 								case "System.String":
 									string s = (reader.GetString(colCount));
@@ -179,7 +172,7 @@ namespace QueryAll
 									// only the file name.
 									if (s.Length > Options.ClobThreshold) 
 									{
-										StreamWriter tw = new StreamWriter(@Options.ClobDirectory + "\\" + Options.ClobFileNameRoot + ClobCounter.ToString() + Options.ClobFileExtension);
+										StreamWriter tw = new StreamWriter(Options.ClobDirectory + "\\" + Options.ClobFileNameRoot + ClobCounter.ToString() + Options.ClobFileExtension);
 										try 
 										{
 											tw.Write(s);
@@ -1109,7 +1102,7 @@ namespace QueryAll
 				MessageBox.Show("No transaction in progress.");
 			}		
 		}
-		#endregion Transation Functions
+		#endregion Transaction Functions
 
 		#region Execution History
 		private void AppendToSQLCommand(string s, bool clear)

@@ -77,8 +77,7 @@ namespace QueryAll
 
             try
             {            
-                int i = Convert.ToInt32(e.Node.Tag);
-                CurrentObjectIndex = i;                
+                CurrentObjectIndex = Convert.ToInt32(e.Node.Tag);
 
                 // The category nodes carry the tag "-1", so selecting one shows no properties.
                 if (CurrentObjectIndex >= 0)
@@ -393,10 +392,10 @@ namespace QueryAll
             propertyValueComboBox.Items.Clear();
             foreach(String s in names)
             {
-                propertyValueComboBox.Items.Add(s.ToString());
+                propertyValueComboBox.Items.Add(s);
                 
                 // The current value is matched by its name string.
-                if(CurrentProperty.GetValue(obj, null).ToString() == s.ToString())
+                if(CurrentProperty.GetValue(obj, null).ToString() == s)
                 {                    
                     propertyValueComboBox.SelectedIndex = i;
                 }
@@ -422,7 +421,7 @@ namespace QueryAll
             propertyValueComboBox.Items.Add("False");
 
             // The item order matters: index 0 is "True" and index 1 is "False".
-            if((bool)CurrentProperty.GetValue(obj, null) == true)
+            if((bool)CurrentProperty.GetValue(obj, null))
             {
                 propertyValueComboBox.SelectedIndex = 0;
             }
